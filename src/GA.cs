@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class GA : MonoBehaviour
+{
+	public GoogleAnalyticsV3 ga;
+
+    public GA()
+    {
+    }
+	// Use this for initialization
+	void Start () {
+		// Sent once per Start, so each time this object starts logs one view.
+		ga.LogEvent ("MyScene", "Shown", "MainMenu", 1);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
