@@ -5,12 +5,11 @@ public class CarForward : MonoBehaviour {
 	float speed = 5.0f;
 	
 	void Start () {
-		// Called once, so the car moves only speed×deltaTime, e.g. 5×0.02 = 0.1 units.
-		Moving ();
 	}
 
 	void Update () {
-		
+		// Moves speed units per second, a frame's share each frame.
+		Moving ();
 	}
 	
 	void Moving()

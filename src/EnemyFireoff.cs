@@ -26,7 +26,7 @@ public class EnemyFireoff : MonoBehaviour {
             GameObject.FindWithTag("enemyRobot").GetComponent<CharterScript>().enabled = true;
             GameObject.FindWithTag("enemyRobot").GetComponent<Animator>().enabled = true;
             GameObject.FindWithTag("enemyRobot").GetComponent<lookatplayer>().enabled = false;
-            GameObject.FindWithTag("Fire Enemy").GetComponent<Mover>().enabled = false;
+            GameObject.FindWithTag("Fire Enemy").GetComponent<Mover1>().enabled = false;
         }
         catch
         {
@@ -38,7 +38,7 @@ public class EnemyFireoff : MonoBehaviour {
         GameObject.FindWithTag("enemyRobot2").GetComponent<CharterScript>().enabled = true;
         GameObject.FindWithTag("enemyRobot2").GetComponent<Animator>().enabled = true;
         GameObject.FindWithTag("enemyRobot2").GetComponent<lookatplayer>().enabled = false;
-        GameObject.FindWithTag("Fire Enemy2").GetComponent<Mover>().enabled = false;
+        GameObject.FindWithTag("Fire Enemy2").GetComponent<Mover1>().enabled = false;
             }
         catch
         {

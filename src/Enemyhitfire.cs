@@ -226,41 +226,41 @@ public class Enemyhitfire : MonoBehaviour {
     IEnumerator shotDelay1()
     {
         yield return new WaitForSeconds(2);
-        GameObject.FindWithTag("Enemy1_hit_fire").GetComponent<Mover>().enabled = true;
+        GameObject.FindWithTag("Enemy1_hit_fire").GetComponent<Mover1>().enabled = true;
 
     }
     IEnumerator shotDelay2()
     {
         yield return new WaitForSeconds(2);
-        GameObject.FindWithTag("Enemy2_hit_fire").GetComponent<Mover>().enabled = true;
+        GameObject.FindWithTag("Enemy2_hit_fire").GetComponent<Mover1>().enabled = true;
 
     }
 
     IEnumerator shotDelay3()
     {
         yield return new WaitForSeconds(2);
-        GameObject.FindWithTag("Enemy3_hit_fire").GetComponent<Mover>().enabled = true;
+        GameObject.FindWithTag("Enemy3_hit_fire").GetComponent<Mover1>().enabled = true;
 
     }
 
     IEnumerator shotDelay4()
     {
         yield return new WaitForSeconds(2);
-        GameObject.FindWithTag("Enemy4_hit_fire").GetComponent<Mover>().enabled = true;
+        GameObject.FindWithTag("Enemy4_hit_fire").GetComponent<Mover1>().enabled = true;
 
     }
 
     IEnumerator shotDelay5()
     {
         yield return new WaitForSeconds(2);
-        GameObject.FindWithTag("Enemy5_hit_fire").GetComponent<Mover>().enabled = true;
+        GameObject.FindWithTag("Enemy5_hit_fire").GetComponent<Mover1>().enabled = true;
 
     }
 
     IEnumerator shotDelay6()
     {
         yield return new WaitForSeconds(2);
-        GameObject.FindWithTag("Enemy6_hit_fire").GetComponent<Mover>().enabled = true;
+        GameObject.FindWithTag("Enemy6_hit_fire").GetComponent<Mover1>().enabled = true;
 
     }
 
@@ -282,7 +282,7 @@ public class Enemyhitfire : MonoBehaviour {
                 GameObject.FindWithTag("enemyRobot").GetComponent<CharterScript>().enabled = true;
                 GameObject.FindWithTag("enemyRobot").GetComponent<Animator>().enabled = true;
                 GameObject.FindWithTag("enemyRobot").GetComponent<lookatplayer>().enabled = false;
-                GameObject.FindWithTag("Enemy1_hit_fire").GetComponent<Mover>().enabled = false;
+                GameObject.FindWithTag("Enemy1_hit_fire").GetComponent<Mover1>().enabled = false;
                 GameObject.FindWithTag("enemyRobot").GetComponent<lookatcar>().enabled = false;
                 GameObject.FindWithTag("Enemy1_hit_fire").GetComponent<lookatplayer>().enabled = false;
                 // Every block hides the same bar, so one enemy reset without an exception is
@@ -301,7 +301,7 @@ public class Enemyhitfire : MonoBehaviour {
                 GameObject.FindWithTag("enemyRobot2").GetComponent<CharterScript>().enabled = true;
                 GameObject.FindWithTag("enemyRobot2").GetComponent<Animator>().enabled = true;
                 GameObject.FindWithTag("enemyRobot2").GetComponent<lookatplayer>().enabled = false;
-                GameObject.FindWithTag("Enemy2_hit_fire").GetComponent<Mover>().enabled = false;
+                GameObject.FindWithTag("Enemy2_hit_fire").GetComponent<Mover1>().enabled = false;
                 GameObject.FindWithTag("enemyRobot2").GetComponent<lookatcar>().enabled = false;
                 GameObject.FindWithTag("Enemy2_hit_fire").GetComponent<lookatplayer>().enabled = false;
                 Enemyhealthbar.SetActive(false);
@@ -318,7 +318,7 @@ public class Enemyhitfire : MonoBehaviour {
                 GameObject.FindWithTag("enemyRobot3").GetComponent<CharterScript>().enabled = true;
                 GameObject.FindWithTag("enemyRobot3").GetComponent<Animator>().enabled = true;
                 GameObject.FindWithTag("enemyRobot3").GetComponent<lookatplayer>().enabled = false;
-                GameObject.FindWithTag("Enemy3_hit_fire").GetComponent<Mover>().enabled = false;
+                GameObject.FindWithTag("Enemy3_hit_fire").GetComponent<Mover1>().enabled = false;
                 GameObject.FindWithTag("enemyRobot3").GetComponent<lookatcar>().enabled = false;
                 GameObject.FindWithTag("Enemy3_hit_fire").GetComponent<lookatplayer>().enabled = false;
                 Enemyhealthbar.SetActive(false);
@@ -335,7 +335,7 @@ public class Enemyhitfire : MonoBehaviour {
                 GameObject.FindWithTag("enemyRobot4").GetComponent<CharterScript>().enabled = true;
                 GameObject.FindWithTag("enemyRobot4").GetComponent<Animator>().enabled = true;
                 GameObject.FindWithTag("enemyRobot4").GetComponent<lookatplayer>().enabled = false;
-                GameObject.FindWithTag("Enemy4_hit_fire").GetComponent<Mover>().enabled = false;
+                GameObject.FindWithTag("Enemy4_hit_fire").GetComponent<Mover1>().enabled = false;
                 GameObject.FindWithTag("enemyRobot4").GetComponent<lookatcar>().enabled = false;
                 GameObject.FindWithTag("Enemy4_hit_fire").GetComponent<lookatplayer>().enabled = false;
                 Enemyhealthbar.SetActive(false);
@@ -352,7 +352,7 @@ public class Enemyhitfire : MonoBehaviour {
                 GameObject.FindWithTag("enemyRobot5").GetComponent<CharterScript>().enabled = true;
                 GameObject.FindWithTag("enemyRobot5").GetComponent<Animator>().enabled = true;
                 GameObject.FindWithTag("enemyRobot5").GetComponent<lookatplayer>().enabled = false;
-                GameObject.FindWithTag("Enemy5_hit_fire").GetComponent<Mover>().enabled = false;
+                GameObject.FindWithTag("Enemy5_hit_fire").GetComponent<Mover1>().enabled = false;
                 GameObject.FindWithTag("enemyRobot5").GetComponent<lookatcar>().enabled = false;
                 GameObject.FindWithTag("Enemy5_hit_fire").GetComponent<lookatplayer>().enabled = false;
                 Enemyhealthbar.SetActive(false);
@@ -369,7 +369,7 @@ public class Enemyhitfire : MonoBehaviour {
                 GameObject.FindWithTag("enemyRobot6").GetComponent<CharterScript>().enabled = true;
                 GameObject.FindWithTag("enemyRobot6").GetComponent<Animator>().enabled = true;
                 GameObject.FindWithTag("enemyRobot6").GetComponent<lookatplayer>().enabled = false;
-                GameObject.FindWithTag("Enemy6_hit_fire").GetComponent<Mover>().enabled = false;
+                GameObject.FindWithTag("Enemy6_hit_fire").GetComponent<Mover1>().enabled = false;
                 GameObject.FindWithTag("enemyRobot6").GetComponent<lookatcar>().enabled = false;
                 GameObject.FindWithTag("Enemy6_hit_fire").GetComponent<lookatplayer>().enabled = false;
                 Enemyhealthbar.SetActive(false);

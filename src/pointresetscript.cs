@@ -16,13 +16,13 @@ public class pointresetscript : MonoBehaviour {
     
 
     /// <summary>
-    /// Any entering collider triggers this. updatecheckpoint runs before currentcheckpoint is reset
-    /// to 0.
+    /// Any entering collider triggers this. currentcheckpoint is reset to 0 before updatecheckpoint
+    /// runs, so it starts from the first checkpoint.
     /// </summary>
     void OnTriggerEnter(Collider collider)
     {
-        GameObject.FindWithTag("MainCamera").GetComponent<CheckpointController>().updatecheckpoint();
         CheckpointController.currentcheckpoint = 0;
+        GameObject.FindWithTag("MainCamera").GetComponent<CheckpointController>().updatecheckpoint();
 
     }
 
