@@ -73,6 +73,9 @@ public class EnemyTests : SceneTest
 		Assert.True(heli.GetComponent<CharterScript>().enabled);
 		Assert.False(heli.GetComponent<lookatplayer>().enabled);
 		Assert.True(zone.helicopter.GetComponent<helilocalrotation>().enabled);
+		zone.helicopter.GetComponent<helilocalrotation>().speed = 3f;
+		Engine.Step();
+		Assert.Equal(3f, zone.helicopter.transform.eulerAngles.y, 1);
 	}
 
 	[Fact]
