@@ -118,6 +118,8 @@ namespace UnityEngine
 			GameObject go = (GameObject)obj;
 			foreach (Transform child in go.transform.children.ToArray())
 				Remove(child.gameObject);
+			if (go.transform.parent != null)
+				go.transform.parent.children.Remove(go.transform);
 			go.destroyed = true;
 			foreach (Component part in go.components)
 				part.destroyed = true;
@@ -145,7 +147,6 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; } = 0.02f;
 		public static float timeScale = 1f;
 		public static float fixedDeltaTime = 0.02f;
-		public static float time { get { return (float)Engine.now; } }
 	}
 
 	public enum RuntimePlatform

@@ -71,7 +71,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
 		public float distance;
 	}
 
@@ -95,7 +94,7 @@ namespace UnityEngine
 				float along = Vector3.Dot(to, dir);
 				if (along < 0f || along > maxDistance || (to - dir * along).magnitude > 1f || (found && along >= hitInfo.distance))
 					continue;
-				hitInfo = new RaycastHit { collider = c, point = origin + dir * along, distance = along };
+				hitInfo = new RaycastHit { collider = c, distance = along };
 				found = true;
 			}
 			return found;
