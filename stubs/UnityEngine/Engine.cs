@@ -120,22 +120,23 @@ namespace UnityEngine
 				Remove(child.gameObject);
 			if (go.transform.parent != null)
 				go.transform.parent.children.Remove(go.transform);
-			go.destroyed = true;
-			foreach (Component part in go.components)
-				part.destroyed = true;
+			MarkDestroyed(go);
 			objects.Remove(go);
 			coroutines.RemoveAll(co => co.owner.gameObject == go);
+		}
+
+		static void MarkDestroyed(GameObject go)
+		{
+			go.destroyed = true;
+			foreach (Component c in go.components)
+				c.destroyed = true;
 		}
 
 		/// <summary>A scene load: every object goes, with its coroutines and pending destroys.</summary>
 		internal static void Clear()
 		{
 			foreach (GameObject o in objects)
-			{
-				o.destroyed = true;
-				foreach (Component c in o.components)
-					c.destroyed = true;
-			}
+				MarkDestroyed(o);
 			objects.Clear();
 			coroutines.Clear();
 			destroys.Clear();
