@@ -9,7 +9,7 @@ public class HumanGroup2Script : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		VC = Car.GetComponent<VehicleController> ();
 	}
 	void OnCollisionEnter(Collision collision){
 

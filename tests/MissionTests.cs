@@ -53,11 +53,12 @@ public class MissionTests : SceneTest
 		return parking;
 	}
 
+	/// <summary>A car as the scene holds it: its Rigidbody on the root, its collider on "Colliders/Body".</summary>
 	static Collider Car(string name)
 	{
-		Collider car = Body(name);
-		car.gameObject.AddComponent<Rigidbody>().velocity = new Vector3(0f, 0f, 5f);
-		return car;
+		GameObject car = Obj(name);
+		car.AddComponent<Rigidbody>().velocity = new Vector3(0f, 0f, 5f);
+		return Obj("Body", parent: Obj("Colliders", parent: car)).AddComponent<Collider>();
 	}
 
 	[Fact]
@@ -66,9 +67,10 @@ public class MissionTests : SceneTest
 		ParkingLevel(3);
 		Assert.False(parking.P2_L1.activeSelf);
 		CheckpointController.currentcheckpoint = 2;
-		Collider car = Car("Car blue_1");
-		Collide(parking, car);
-		Assert.False(car.gameObject.activeSelf);
+		Collider body = Car("Car blue_1");
+		GameObject car = body.GetComponentInParent<Rigidbody>().gameObject;
+		Collide(parking, body);
+		Assert.False(car.activeSelf);
 		Assert.True(parking.dummy1.activeSelf && parking.civilian2.activeSelf && parking.P2_L1.activeSelf);
 		Assert.False(dialogs.gameUI.activeSelf);
 		Assert.False(view.enabled);

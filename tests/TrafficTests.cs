@@ -1,3 +1,4 @@
+using EVP;
 using UnityEngine;
 using Xunit;
 
@@ -294,6 +295,9 @@ public class TrafficTests : SceneTest
 		Collider car = Body("Car");
 		car.gameObject.layer = 8;
 		car.transform.position = new Vector3(0f, 0f, 60f);
+		walker.Car = car.gameObject;
+		VehicleController driving = car.gameObject.AddComponent<VehicleController>();
+		driving.speed = 15f;
 		Engine.Run(1f);
 		Assert.Equal(0f, walker.transform.position.x);
 		Assert.Contains("Car not found", Printed);
@@ -301,9 +305,12 @@ public class TrafficTests : SceneTest
 		Engine.Run(0.5f);
 		Assert.Equal(1f, walker.transform.position.x, 2);
 		Assert.Contains("Car Found2", Printed);
+		Assert.DoesNotContain("Need to Ride", Printed);
+		driving.speed = 0f;
+		Engine.Step();
 		Assert.Contains("Need to Ride", Printed);
 		car.gameObject.layer = 0;
 		Engine.Run(1f);
-		Assert.Equal(1f, walker.transform.position.x, 2);
+		Assert.Equal(1.04f, walker.transform.position.x, 2);
 	}
 }

@@ -24,7 +24,8 @@ namespace UnityEngine
 	public class Collision
 	{
 		public Collider collider { get; }
-		public GameObject gameObject { get { return collider.gameObject; } }
+		/// <summary>The object of the Rigidbody that the collider belongs to, where there is one; else the collider's.</summary>
+		public GameObject gameObject { get { return rigidbody != null ? rigidbody.gameObject : collider.gameObject; } }
 		public Rigidbody rigidbody { get { return collider.GetComponentInParent<Rigidbody>(); } }
 		public ContactPoint[] contacts { get; }
 
