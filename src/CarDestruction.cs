@@ -105,7 +105,8 @@ public class CarDestruction : MonoBehaviour
 		{
 				Destroy (Car);
 			ParticleSystemTwo.SetActive (true);
-		ParticleSystemTwo.transform.position = Car.transform.position;
+			if (Car)
+				ParticleSystemTwo.transform.position = Car.transform.position;
 			// Runs on every hit from 12 to 18, so one car can add up to seven.
 			DestroyedCar++;
 		}

@@ -220,8 +220,8 @@ public class Enemyhitfire : MonoBehaviour {
     }
 
     /// <summary>
-    /// Turns on the Mover at fire point 1 after 2 s. OnTriggerExit does not stop this coroutine, so
-    /// firing can turn on after the player has left.
+    /// Turns on the Mover at fire point 1 after 2 s. OnTriggerExit stops this zone's coroutines, so
+    /// firing does not turn on after the player has left.
     /// </summary>
     IEnumerator shotDelay1()
     {
@@ -270,6 +270,7 @@ public class Enemyhitfire : MonoBehaviour {
     void OnTriggerExit(Collider hit)
     { if (hit.gameObject.tag == "Player" || hit.gameObject.tag == "char_shadow_child")
         {
+            StopAllCoroutines();
 
             // Each enemy is reset in its own try. FindWithTag skips inactive objects and returns
             // null, the next access throws, and the catch skips only the rest of that block.

@@ -54,7 +54,6 @@ public class HurdleDetection : MonoBehaviour {
         }
         if (col.gameObject.tag == "Missile" || col.gameObject.tag == "Bullet")
         {
-            GetComponent<AudioSource>().PlayOneShot(crashS);
             Hit(theDamage);
         }
 		else
@@ -90,8 +89,9 @@ public class HurdleDetection : MonoBehaviour {
         // For example, 100 - 5 = 95 gives a fill of 0.95. Twenty hits of 5 reach zero.
         healthBar.fillAmount = health / maxHealth;
         GetComponent<AudioSource>().PlayOneShot(crashS);
-        // Uses <= because damage can push health below zero.
-        if (health <= 0)
+        // Uses <= because damage can push health below zero. Only the hit that crosses zero wrecks
+        // the car, so later hits do not run it again.
+        if (health <= 0 && health + damage > 0)
         {
             isDead = true;
             GetComponent<AudioSource>().enabled = false;

@@ -79,7 +79,8 @@ public class MainMenu : GSSNetworkHandlerDelegate
 				play.SetActive (true);
 				moreapps.SetActive (true);
 				feedback.SetActive (true);
-				miniadicon.SetActive (false);
+				exitbt.SetActive (true);
+				miniadicon.SetActive (true);
 		}
     
 	void Start () {

@@ -110,8 +110,8 @@ public class MissionOneSelection : MonoBehaviour
 		OnLoading ();
 		// The choice is kept both in prefs and in the static field so the next scene can read
 		// either.
-		PlayerPrefs.SetInt("SelectedPlayer", 0);
-		SelectedPlayer = 0;
+		PlayerPrefs.SetInt("SelectedPlayer", 1);
+		SelectedPlayer = 1;
          SceneManager.LoadScene("LevelSelection");
     }
 

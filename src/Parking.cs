@@ -307,8 +307,8 @@ public class Parking : MonoBehaviour
 
 
             print(car.gameObject.name);
-            // The build index picks this level's object. Index 3 shows P2_L1 and index 8 shows
-            // P2_L6, so the suffix is the index minus 2.
+            // The build index picks this level's object. Index 3 shows P2_L1 and index 10 shows
+            // P2_L8, so the suffix is the index minus 2.
             if (Application.loadedLevel == 3)
             {
                 try { 
@@ -370,6 +370,24 @@ public class Parking : MonoBehaviour
 				catch
 				{
 					print("exception raised:yes");
+				}
+			}
+			if (Application.loadedLevel == 9)
+			{
+				try { 
+					P2_L7.SetActive(true);
+				}
+				catch
+				{
+				}
+			}
+			if (Application.loadedLevel == 10)
+			{
+				try { 
+					P2_L8.SetActive(true);
+				}
+				catch
+				{
 				}
 			}
 			// Hands the main camera from the vehicle controller to SmoothFollow for the cut-scene.
@@ -447,6 +465,24 @@ public class Parking : MonoBehaviour
 				{
 				}
 			}
+			if (Application.loadedLevel == 9)
+			{
+				try { 
+					P3_L7.SetActive(true);
+				}
+				catch
+				{
+				}
+			}
+			if (Application.loadedLevel == 10)
+			{
+				try { 
+					P3_L8.SetActive(true);
+				}
+				catch
+				{
+				}
+			}
 			GameObject.FindWithTag("MainCamera").GetComponent<VehicleCameraController>().enabled = false;
 			GameObject.FindWithTag("MainCamera").GetComponent <SmoothFollow>().enabled  = true;
 			car.gameObject.GetComponent<Rigidbody>().velocity = new Vector3 (0, 0, 0);
@@ -516,6 +552,24 @@ public class Parking : MonoBehaviour
 			{
 				try { 
 					P4_L6.SetActive(true);
+				}
+				catch
+				{
+				}
+			}
+			if (Application.loadedLevel == 9)
+			{
+				try { 
+					P4_L7.SetActive(true);
+				}
+				catch
+				{
+				}
+			}
+			if (Application.loadedLevel == 10)
+			{
+				try { 
+					P4_L8.SetActive(true);
 				}
 				catch
 				{

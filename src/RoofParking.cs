@@ -9,7 +9,8 @@ public class RoofParking : MonoBehaviour {
 
     /// <summary>
     /// This script operates a 3D roof asset that moves up and down through its transform.
-    /// The roof rises every frame, and UI buttons can lift or lower it.
+    /// The roof rises every frame until its local height reaches Maxheight, and UI buttons can lift
+    /// or lower it.
     /// </summary>
 
     public float Maxheight;
@@ -21,8 +22,9 @@ public class RoofParking : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-        //Raise the roof every frame and keep the crane sound playing.
-        transform.Translate(new Vector3(0, Time.deltaTime * Movespeed, 0));
+        //Raise the roof every frame below Maxheight and keep the crane sound playing.
+        if (transform.localPosition.y < Maxheight)
+            transform.Translate(new Vector3(0, Time.deltaTime * Movespeed, 0));
         // Needs an AudioSource on this object. Restarting it whenever it stops keeps the crane
         // sound continuous.
         AudioSource source = GetComponent<AudioSource>();

@@ -105,16 +105,23 @@ public class CourseTests : SceneTest
 		for (int i = 0; i < 19; i++)
 			vehicle.Hit(vehicle.theDamage);
 		Assert.False(HurdleDetection.isDead);
-		vehicle.Hit(vehicle.theDamage);
+		Collide(vehicle, Body("Missile", "Missile"));
+		Assert.Equal(20, System.Text.RegularExpressions.Regex.Matches(Printed, "Sound: crash").Count);
 		Assert.True(HurdleDetection.isDead);
 		Assert.True(vehicle.transform.FindChild("Fire").gameObject.activeSelf);
 		Assert.True(vehicle.transform.FindChild("Explosion").gameObject.activeSelf);
 		Assert.False(vehicle.GetComponent<AudioSource>().enabled);
 		Assert.False(dialogs.gameUI.activeSelf);
-		Engine.Run(1.98f);
+		Engine.Run(1f);
+		vehicle.Hit(vehicle.theDamage);
+		Engine.Run(0.98f);
 		Assert.False(dialogs.failedDialog.activeSelf);
 		Engine.Step();
 		Assert.True(dialogs.failedDialog.activeSelf);
+		PlayerPrefs.SetInt("Cash", 70);
+		vehicle._25Health();
+		Engine.Run(1f);
+		Assert.False(dialogs.failedDialog.activeSelf);
 	}
 
 	[Fact]

@@ -76,6 +76,10 @@ public class EnemyTests : SceneTest
 		zone.helicopter.GetComponent<helilocalrotation>().speed = 3f;
 		Engine.Step();
 		Assert.Equal(3f, zone.helicopter.transform.eulerAngles.y, 1);
+		Enter(zone, player);
+		zone.gameObject.SendMessage("OnTriggerExit", player);
+		Engine.Run(2.1f);
+		Assert.False(fire.GetComponent<Mover1>().enabled);
 	}
 
 	[Fact]

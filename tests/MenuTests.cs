@@ -88,7 +88,7 @@ public class MenuTests : SceneTest
 		Assert.Contains("Ad: show interstitialOnExit", Printed);
 		menu.ButtonNo();
 		Assert.False(menu.dialogexit.activeSelf);
-		Assert.True(menu.play.activeSelf && menu.moreapps.activeSelf && menu.feedback.activeSelf);
+		Assert.True(menu.play.activeSelf && menu.moreapps.activeSelf && menu.feedback.activeSelf && menu.exitbt.activeSelf);
 		Assert.DoesNotContain("Quit", Printed);
 		menu.ButtonYes();
 		Assert.Contains("Quit", Printed);

@@ -47,7 +47,7 @@ public class MissionTests : SceneTest
 		parking.dummy2 = Obj("Dummy2", active: false);
 		parking.dummy4 = Obj("Dummy4", active: false);
 		parking.P2_L1 = Obj("P2_L1");
-		parking.P3_L2 = Obj("P3_L2");
+		parking.P3_L8 = Obj("P3_L8");
 		parking.P3_L1 = Obj("P3_L1");
 		Engine.Step();
 		return parking;
@@ -96,9 +96,9 @@ public class MissionTests : SceneTest
 	[Fact]
 	public void The_second_passenger_shows_the_object_of_its_level_and_stops_the_vehicles()
 	{
-		ParkingLevel(4);
+		ParkingLevel(10);
 		Collide(parking, Car("Car blue_2"));
-		Assert.True(parking.P3_L2.activeSelf);
+		Assert.True(parking.P3_L8.activeSelf);
 		Assert.False(parking.P3_L1.activeSelf);
 		Assert.False(otherVehicle.enabled);
 		Engine.Run(10f);
@@ -255,6 +255,7 @@ public class MissionTests : SceneTest
 		{
 			lifts[i] = Obj(liftTags[i], liftTags[i]).AddComponent<RoofParking>();
 			lifts[i].gameObject.AddComponent<AudioSource>();
+			lifts[i].Maxheight = 5f;
 		}
 		return lifts;
 	}
@@ -277,8 +278,10 @@ public class MissionTests : SceneTest
 	{
 		Camera();
 		RoofParking[] lifts = Lifts();
+		lifts[9].Maxheight = 0.5f;
 		Engine.Run(1f);
 		Assert.Equal(1f, lifts[0].transform.position.y, 3);
+		Assert.Equal(0.5f, lifts[9].transform.position.y, 1);
 		Assert.Single(System.Text.RegularExpressions.Regex.Matches(Printed, "Sound playing on Lift1UP"));
 
 		SwitchoffLift top = Obj("Top").AddComponent<SwitchoffLift>();

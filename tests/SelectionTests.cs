@@ -97,6 +97,8 @@ public class SelectionTests : SceneTest
 	public void Player_choice_is_saved_and_leads_to_level_selection()
 	{
 		MissionOneSelection selection = Screen<MissionOneSelection>();
+		selection.OnBtnLevel2();
+		Assert.Equal(1, MissionOneSelection.SelectedPlayer);
 		selection.OnBtnLevel3();
 		Assert.Equal(2, PlayerPrefs.GetInt("SelectedPlayer"));
 		Assert.Equal(2, MissionOneSelection.SelectedPlayer);
