@@ -25,9 +25,7 @@ public class HurdleDetection : MonoBehaviour {
     }
 	// Update is called once per frame
 	void Update () {
-		
-		Image sliderImage = (Image)GetComponent<Image>();
- 
+
 	}
 	void OnControllerColliderHit(ControllerColliderHit hit){
 		Debug.Log(hit.gameObject.name);
@@ -105,9 +103,9 @@ public class HurdleDetection : MonoBehaviour {
         }
     }
 
-    IEnumerator GameFinish(float a)
+    IEnumerator GameFinish(float delay)
     {
-        yield return new WaitForSeconds(a);
+        yield return new WaitForSeconds(delay);
         GameObject.Find("Main Camera").GetComponent<GameDialogs>().Dia_Failed();
     }
 
@@ -152,7 +150,7 @@ public class HurdleDetection : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Cash", PlayerPrefs.GetInt("Cash") - 200);
             healthBar.fillAmount = 1.0f;
-            health = 100.0f;
+            health = maxHealth;
             GameObject.Find("Main Camera").GetComponent<GameDialogs>().GameResume();
             Time.timeScale = 1;
         }
