@@ -17,12 +17,6 @@ public class CheckpointController : MonoBehaviour {
     void Start () {
 	    currentcheckpoint = 0;
 		checkpoints [0].SetActive (true);
-		try{
-		}
-
-		catch{
-		}
-
 	}
 	
 	// Update is called once per frame
@@ -38,12 +32,6 @@ public class CheckpointController : MonoBehaviour {
 				if (a == currentcheckpoint) { 
 					checkpoints [a].SetActive (true);
 				    GetComponent<AudioSource>().PlayOneShot(checkpointsound);
-					try{
-					}
-				
-					catch{
-					}
-
 				} 
 				
 				else { 

@@ -46,17 +46,6 @@ public class Enemyhitfire : MonoBehaviour {
 
      void OnTriggerEnter(Collider hit)
     {
-
-        if (PlayerPosition.isCar)
-        {
-            
-        }
-        else if(!PlayerPosition.isCar)
-        {
-           
-        }
-
-     
         // Only the player or its shadow child starts an attack. Other colliders are ignored.
         if (hit.gameObject.tag == "Player" || hit.gameObject.tag == "char_shadow_child")
 
