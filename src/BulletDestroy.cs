@@ -28,8 +28,7 @@ public class BulletDestroy : MonoBehaviour {
             ContactPoint contact = collision.contacts[0];
                 Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contact.normal);
 
-                GameObject cloneexplo;
-                cloneexplo = Instantiate(explosion, contact.point, rotation) as GameObject;
+                GameObject cloneexplo = Instantiate(explosion, contact.point, rotation) as GameObject;
 
                 Destroy(this.gameObject);
                 // The bullet is destroyed this frame. The explosion clone is removed after 2

@@ -125,10 +125,8 @@ public class Parking : MonoBehaviour
 		yield return new WaitForSeconds(5);
         MoPubAds.showAd(MoPubAds._interstitialOnGpEndId);
         MoPubAds.showBanner();
-		Animator anim;
 		// The next passenger starts walking only once the cut-scene is over.
-		anim =	GameObject.FindWithTag ("civilian2").GetComponent<Animator>();
-		anim.SetBool ("isWalking", true);
+		GameObject.FindWithTag ("civilian2").GetComponent<Animator>().SetBool ("isWalking", true);
 		GameObject.FindWithTag ("MainCamera").GetComponent<VehicleCameraController> ().enabled = true;
 		GameObject.FindWithTag ("MainCamera").GetComponent <SmoothFollow>().enabled  = false;
 
@@ -177,10 +175,7 @@ public class Parking : MonoBehaviour
 		yield return new WaitForSeconds(5);
         MoPubAds.showAd(MoPubAds._interstitialOnGpEndId);
         MoPubAds.showBanner();
-		Animator anim;
-		
-		anim =	GameObject.FindWithTag ("civilian3").GetComponent<Animator>();
-		anim.SetBool ("isWalking", true);
+		GameObject.FindWithTag ("civilian3").GetComponent<Animator>().SetBool ("isWalking", true);
 		
 
 		GameObject.FindWithTag ("MainCamera").GetComponent <VehicleCameraController> ().enabled = true;
@@ -225,10 +220,7 @@ public class Parking : MonoBehaviour
 		yield return new WaitForSeconds(5);
         MoPubAds.showAd(MoPubAds._interstitialOnGpEndId);
         MoPubAds.showBanner();
-		Animator anim;
-		
-		anim =	GameObject.FindWithTag ("civilian4").GetComponent<Animator>();
-		anim.SetBool ("isWalking", true);
+		GameObject.FindWithTag ("civilian4").GetComponent<Animator>().SetBool ("isWalking", true);
 		
 		
 		GameObject.FindWithTag ("MainCamera").GetComponent <VehicleCameraController> ().enabled = true;
