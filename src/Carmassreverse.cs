@@ -24,7 +24,7 @@ public class Carmassreverse : MonoBehaviour {
 		
 		// Walks two parents up from the entering collider's own transform and disables Start_Run
 		// found there.
-		car.GetComponentInParent<Transform>().transform.parent.transform.parent.GetComponent<Start_Run> ().enabled = false;
+		car.transform.parent.parent.GetComponent<Start_Run> ().enabled = false;
 		car1.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
 		car1.GetComponent<Rigidbody> ().mass = 1200;
 		car.GetComponentInParent<Rigidbody>().velocity = new Vector3(0,0,0);

@@ -4,9 +4,6 @@ public class GA : MonoBehaviour
 {
 	public GoogleAnalyticsV3 ga;
 
-    public GA()
-    {
-    }
 	// Use this for initialization
 	void Start () {
 		// Sent once per Start, so each time this object starts logs one view.
