@@ -39,55 +39,55 @@ public class CarActivation8 : MonoBehaviour {
 			
 			// Hide all cars before showing the chosen ones, so those end up active even if they
 			// are listed here.
-			foreach(GameObject z in Car1)
+			foreach(GameObject car in Car1)
 			{
 				print ("inn the loop");
 				
 				try
 				{
 					// An unassigned slot throws, the error is swallowed, and the loop continues.
-					z.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
-			foreach(GameObject o in Car2)
+			foreach(GameObject car in Car2)
 			{
 				try
 				{
-					o.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
-			foreach(GameObject p in Car3)
+			foreach(GameObject car in Car3)
 			{
 				try
 				{
-					p.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
 			
-			foreach(GameObject u in Car4)
+			foreach(GameObject car in Car4)
 			{
 				try
 				{
-					u.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
-			foreach(GameObject u in Car5)
+			foreach(GameObject car in Car5)
 			{
 				try
 				{
-					u.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}

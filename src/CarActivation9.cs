@@ -33,54 +33,54 @@ public class CarActivation9 : MonoBehaviour {
 			
 
 			// All five sets are hidden first, so Car2[3] is the only one of them left shown.
-			foreach(GameObject z in Car1)
+			foreach(GameObject car in Car1)
 			{
 				print ("inn the loop");
 				
 				try
 				{
-					z.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
-			foreach(GameObject o in Car2)
+			foreach(GameObject car in Car2)
 			{
 				try
 				{
-					o.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
-			foreach(GameObject p in Car3)
+			foreach(GameObject car in Car3)
 			{
 				try
 				{
-					p.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
 			
-			foreach(GameObject u in Car4)
+			foreach(GameObject car in Car4)
 			{
 				try
 				{
-					u.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}
 			}
 			
-			foreach(GameObject u in Car5)
+			foreach(GameObject car in Car5)
 			{
 				try
 				{
-					u.SetActive(false);
+					car.SetActive(false);
 					
 				}
 				catch{}

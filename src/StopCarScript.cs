@@ -3,7 +3,7 @@ using UnityEngine;
 public class StopCarScript : MonoBehaviour {
     public GameObject BridgeBuilder;
     public GameObject FenceBuilder;
-    Animator animm;
+    Animator anim;
     
 
     // Use this for initialization
@@ -11,9 +11,9 @@ public class StopCarScript : MonoBehaviour {
 
         // The keys are read once, at Start. If both are held, the fence builder wins.
         if (Input.GetKey(KeyCode.Alpha1))
-            animm = BridgeBuilder.GetComponent<Animator>();
+            anim = BridgeBuilder.GetComponent<Animator>();
         if(Input.GetKey(KeyCode.Alpha2))
-            animm = FenceBuilder.GetComponent<Animator>();
+            anim = FenceBuilder.GetComponent<Animator>();
     }
 
 

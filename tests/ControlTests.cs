@@ -45,7 +45,7 @@ public class ControlTests : SceneTest
 
 	static Animator Picked(StopCarScript stop)
 	{
-		return (Animator)typeof(StopCarScript).GetField("animm", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(stop);
+		return (Animator)typeof(StopCarScript).GetField("anim", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(stop);
 	}
 
 	[Fact]
