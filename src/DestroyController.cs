@@ -41,9 +41,9 @@ public class DestroyController : MonoBehaviour
                 Debug.Log("Slow Motion");
                 // The hit target needs an ActionCamera child; that camera is enabled and handed to
                 // the player's BulletFirePoint.
-                GameObject localCam = col.gameObject.transform.FindChild("ActionCamera").GetComponent<Camera>().gameObject;
-                localCam.GetComponent<Camera>().enabled = true;
-                GameObject.FindWithTag("Player").transform.FindChild("BulletFirePoint").gameObject.SendMessage("AssignGameObject", localCam.GetComponent<Camera>());
+                Camera localCam = col.gameObject.transform.FindChild("ActionCamera").GetComponent<Camera>();
+                localCam.enabled = true;
+                GameObject.FindWithTag("Player").transform.FindChild("BulletFirePoint").gameObject.SendMessage("AssignGameObject", localCam);
                 col.gameObject.transform.FindChild("ActionCamera").GetComponent<Camera>().enabled = true;
                 if(col.gameObject.tag=="opponent")
                  col.gameObject.transform.FindChild("Explosion").gameObject.SetActive(true);
@@ -68,7 +68,7 @@ public class DestroyController : MonoBehaviour
                 // Outside slow motion, a one-second explosion spawns at the first contact point.
                 GameObject exp1 = (GameObject)Instantiate(Expolision, col.contacts[0].point, Quaternion.identity);
                 Debug.Log("");
-                Destroy(exp1.gameObject, 1.0f);
+                Destroy(exp1, 1.0f);
             }
         }
         // Removed on every collision, whether or not any tag matched.
